@@ -95,9 +95,8 @@ namespace DcsStub
                     new JProperty("Valid", "Allowed"),
                     new JProperty("Description", "Software RemoteOpenDoor"));
                 Push(new JArray(record).ToString(Formatting.None));
-                return null;
             }
-            return Error(rpc, -32601, "Method not found");
+            return null;
         }
 
         private static string Error(JObject rpc, int code, string message)
@@ -127,7 +126,6 @@ namespace DcsStub
         {
             DcsServer dcs = new DcsServer(int.Parse(args[0]), JArray.Parse(File.ReadAllText(args[1])), Console.Out);
             dcs.Start();
-            Console.WriteLine("DCS stand-in listening on ws://localhost:{0}/", args[0]);
 
             //each line typed is a JSON array of records, pushed as it is
             string line;
