@@ -81,7 +81,13 @@ namespace DcsStub
                 JToken found = controllers.FirstOrDefault(c => (int)c["SN"] == SN);
                 if (found == null || found[String.Format("Door{0}#", DoorNO)] == null)
                 {
-                    return Error(rpc, -32602, String.Format("Unknown controller {0} or door {1}", SN, DoorNO));
+                    JObject error = new JObject(
+                        new JProperty("jsonrpc", "2.0"),
+                        new JProperty("error", new JObject(
+                            new JProperty("code", -32602),
+                            new JProperty("message", String.Format("Unknown controller {0} or door {1}", SN, DoorNO)))),
+                        new JProperty("id", rpc["id"]));
+                    return error.ToString(Formatting.None);
                 }
 
                 JObject record = new JObject(
@@ -97,15 +103,6 @@ namespace DcsStub
                 Push(new JArray(record).ToString(Formatting.None));
             }
             return null;
-        }
-
-        private static string Error(JObject rpc, int code, string message)
-        {
-            JObject error = new JObject(
-                new JProperty("jsonrpc", "2.0"),
-                new JProperty("error", new JObject(new JProperty("code", code), new JProperty("message", message))),
-                new JProperty("id", rpc["id"]));
-            return error.ToString(Formatting.None);
         }
 
         private class Session : WebSocketBehavior
