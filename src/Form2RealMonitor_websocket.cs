@@ -433,7 +433,7 @@ namespace WindowsFormsApp1webapi
 
             int SN = int.Parse(txtControllerSN.Text);
             int DoorNO = int.Parse(txtDoorNO.Text);
-            int VirtualCardNO = int.Parse(txtVirtualCardNO.Text);
+            long VirtualCardNO = long.Parse(txtVirtualCardNO.Text);
             JObject rpc = new JObject();
             rpc.Add(new JProperty("jsonrpc", "2.0"));
             rpc.Add(new JProperty("method", "RemoteOpenDoor"));

@@ -134,10 +134,10 @@ namespace WindowsFormsApp1webapi.Tests
         public void RemoteOpenVirtualCard_OpensTheDoorAsked()
         {
             Find<TextBox>("txtDoorNO").Text = "2";
-            Find<TextBox>("txtVirtualCardNO").Text = "8888";
+            Find<TextBox>("txtVirtualCardNO").Text = "9001002001";//card numbers are longs
             Find<Button>("btnRemoteOpenVirtualCard").PerformClick();
 
-            WaitForOpened(8888, 225001001, 2);
+            WaitForOpened(9001002001, 225001001, 2);
             Assert.Contains("\"InExit\":1", Requests("RemoteOpenDoor").Single());
         }
 
