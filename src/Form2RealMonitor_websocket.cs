@@ -215,7 +215,7 @@ namespace WindowsFormsApp1webapi
                                 }
                                 else if ((int)record["RecordType"] == 2)//Special:RemoteOpenDoor by RemoteOpenDoor(Software push)
                                 {
-                                    if (((string)record["Description"]).IndexOf("RemoteOpenDoor") > 0)
+                                    if (((string)record["Description"]).IndexOf("RemoteOpenDoor") >= 0)
                                     {
                                         int SN = (int)record["SN"];
                                         long CardNO = (long)record["CardNO"];
@@ -298,6 +298,7 @@ namespace WindowsFormsApp1webapi
             catch (Exception e)
             {
                 //this.Invoke() may trow an exception : error occurred while windows form is closing.
+                Console.WriteLine(e.ToString());
             }
         }
 
