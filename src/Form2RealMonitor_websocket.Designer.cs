@@ -24,13 +24,13 @@ namespace WindowsFormsApp1webapi
             this.txtWSPort = new System.Windows.Forms.TextBox();
             this.txtHostIP = new System.Windows.Forms.TextBox();
             this.label197 = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
+            this.lblWSStatus = new System.Windows.Forms.Label();
             this.txtNewRecords = new System.Windows.Forms.TextBox();
             this.btnStartRealMonitor = new System.Windows.Forms.Button();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.txtRegularlyPushInformation = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblRecordCount = new System.Windows.Forms.Label();
             this.txtRefreshTime = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.txtVirtualCardNO = new System.Windows.Forms.TextBox();
@@ -93,7 +93,7 @@ namespace WindowsFormsApp1webapi
             this.groupBox1.Controls.Add(this.txtWSPort);
             this.groupBox1.Controls.Add(this.txtHostIP);
             this.groupBox1.Controls.Add(this.label197);
-            this.groupBox1.Controls.Add(this.label7);
+            this.groupBox1.Controls.Add(this.lblWSStatus);
             this.groupBox1.Location = new System.Drawing.Point(22, 12);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(456, 62);
@@ -141,14 +141,14 @@ namespace WindowsFormsApp1webapi
             this.label197.TabIndex = 111;
             this.label197.Text = "Server IP/Domain:";
             // 
-            // label7
+            // lblWSStatus
             // 
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(263, 3);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(77, 12);
-            this.label7.TabIndex = 153;
-            this.label7.Text = "ws connected";
+            this.lblWSStatus.AutoSize = true;
+            this.lblWSStatus.Location = new System.Drawing.Point(263, 3);
+            this.lblWSStatus.Name = "lblWSStatus";
+            this.lblWSStatus.Size = new System.Drawing.Size(77, 12);
+            this.lblWSStatus.TabIndex = 153;
+            this.lblWSStatus.Text = "ws connected";
             // 
             // txtNewRecords
             // 
@@ -194,14 +194,14 @@ namespace WindowsFormsApp1webapi
             this.label1.TabIndex = 143;
             this.label1.Text = "Info";
             // 
-            // label2
+            // lblRecordCount
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(526, 272);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(47, 12);
-            this.label2.TabIndex = 143;
-            this.label2.Text = "Records";
+            this.lblRecordCount.AutoSize = true;
+            this.lblRecordCount.Location = new System.Drawing.Point(526, 272);
+            this.lblRecordCount.Name = "lblRecordCount";
+            this.lblRecordCount.Size = new System.Drawing.Size(47, 12);
+            this.lblRecordCount.TabIndex = 143;
+            this.lblRecordCount.Text = "Records";
             // 
             // txtRefreshTime
             // 
@@ -551,7 +551,7 @@ namespace WindowsFormsApp1webapi
             this.Controls.Add(this.label6);
             this.Controls.Add(this.txtDoorNO);
             this.Controls.Add(this.txtRefreshTime);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblRecordCount);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtRegularlyPushInformation);
             this.Controls.Add(this.btnStop);
@@ -582,7 +582,7 @@ namespace WindowsFormsApp1webapi
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private System.Windows.Forms.TextBox txtRegularlyPushInformation;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblRecordCount;
         private System.Windows.Forms.TextBox txtRefreshTime;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox txtVirtualCardNO;
@@ -601,7 +601,7 @@ namespace WindowsFormsApp1webapi
         private System.Windows.Forms.CheckBox chkQRCodeRemoteOpen;
         private System.Windows.Forms.Button btnHTTP;
         private System.Windows.Forms.Timer timer1;
-        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label lblWSStatus;
         private System.Windows.Forms.Button btnClear;
         public System.Windows.Forms.ListView lstDoors;
         private System.Windows.Forms.ImageList imageList1;

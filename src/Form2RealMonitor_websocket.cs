@@ -508,17 +508,17 @@ namespace WindowsFormsApp1webapi
             //display websocket connection status
             if (bWSServerConnected)
             {
-                label7.Text = "ws connected";
-                label7.ForeColor = Color.White;
-                label7.BackColor = this.BackColor;
-                label7.BackColor = Color.Green;
+                lblWSStatus.Text = "ws connected";
+                lblWSStatus.ForeColor = Color.White;
+                lblWSStatus.BackColor = this.BackColor;
+                lblWSStatus.BackColor = Color.Green;
 
             }
             else
             {
-                label7.Text = "ws unconnected???";
-                label7.ForeColor = Color.White;
-                label7.BackColor = Color.Red;
+                lblWSStatus.Text = "ws unconnected???";
+                lblWSStatus.ForeColor = Color.White;
+                lblWSStatus.BackColor = Color.Red;
             }
 
 
@@ -557,7 +557,7 @@ namespace WindowsFormsApp1webapi
 
 
 
-            label2.Text = "Records-" + recordcount.ToString();
+            lblRecordCount.Text = "Records-" + recordcount.ToString();
         }
 
         private void dealtextBox(TextBox myTextBox, int maxLines)

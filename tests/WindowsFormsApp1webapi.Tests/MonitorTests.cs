@@ -114,7 +114,7 @@ namespace WindowsFormsApp1webapi.Tests
             Assert.Equal(1, Tile("225001001-2#").ImageIndex);
             Assert.Contains("Controller SN =125001003 communication failed", Log);
             Assert.Equal("225001001", Find<TextBox>("txtControllerSN").Text);
-            WaitFor(() => Find<Label>("label7").Text == "ws connected");
+            WaitFor(() => Find<Label>("lblWSStatus").Text == "ws connected");
             Assert.Equal("Monitoring...", Find<Label>("lblMonitorStatus").Text);
         }
 
@@ -123,7 +123,7 @@ namespace WindowsFormsApp1webapi.Tests
         {
             dcs.Push(Swipe("Allowed"));
 
-            WaitFor(() => Find<Label>("label2").Text == "Records-1");
+            WaitFor(() => Find<Label>("lblRecordCount").Text == "Records-1");
             DataGridViewRow row = Find<DataGridView>("dgvSwipe").Rows[0];
             Assert.Equal(new object[] { 225001001, 77, 123456L, "2026-12-13 13:10:00", 2, "Exit", "Allowed", "Swipe" },
                 row.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
