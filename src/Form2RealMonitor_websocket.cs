@@ -235,13 +235,11 @@ namespace WindowsFormsApp1webapi
                                  ["SN","RecordIndex"
                                  ["CardNO", "Time", "DoorNO", "InExit", "Valid", "Description"];
                                  */
-                                JObject r = record;
-
-                                object[] rows = new object[] { (int)r["SN"], (int)r["RecordIndex"], (long)r["CardNO"],
-                                                                                    (string)r["Time"],(int)r["DoorNO"],
-                                                                                    (string)r["InExit"],
-                                                                                    (string)r["Valid"],
-                                                                                    (string)r["Description"]
+                                object[] rows = new object[] { (int)record["SN"], (int)record["RecordIndex"], (long)record["CardNO"],
+                                                                                    (string)record["Time"],(int)record["DoorNO"],
+                                                                                    (string)record["InExit"],
+                                                                                    (string)record["Valid"],
+                                                                                    (string)record["Description"]
                                                                               };
 
                                 dgvSwipe.Rows.Insert(0, rows);
@@ -336,7 +334,6 @@ namespace WindowsFormsApp1webapi
                         //register onMessage event callback function
                         ws.OnMessage += (sender, e) =>
                         {
-                            var msg = String.Format("[WebSocket Message] {0}", e.IsPing ? "A ping was received." : e.Data);
                             if (!e.IsPing)
                             {
                                 string strResult = e.Data;
@@ -369,7 +366,6 @@ namespace WindowsFormsApp1webapi
 
                         ws.Connect();
 
-                        int icount = 0;
                         DateTime PingTime = DateTime.Now;
                         while (!bStop)
                         {
@@ -386,14 +382,11 @@ namespace WindowsFormsApp1webapi
                             else
                             {
                                 Thread.Sleep(10);
-                                icount++;
 
                                 if (DateTime.Now > PingTime)
                                 {
                                     PingTime = DateTime.Now.AddSeconds(15);
-                                    icount = 0;
-                                    bool a = ws.IsAlive;
-                                    if (!a)//reconnect to dcs websocket server
+                                    if (!ws.IsAlive)//reconnect to dcs websocket server
                                     {
                                         break;//reconnect
                                     }
